@@ -1,0 +1,32 @@
+using UnityEngine;
+using Xunit;
+
+// The tests share the stand-in's scene, so they must not run in parallel.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class JobTests {
+	[Fact]
+	public void ArrowKeyMovesRollsAndFiresAndOtherKeysDoNothing () {
+		Scene.Load();
+		Scene.Frame("left");
+		Assert.Equal("Player (1, 0, 0) | Cube faces 1,3,4,6,5,2 turn (90, 0, 0) | bolts 1", Scene.State());
+		Assert.Equal(new Vector3(100, 0, 0), GameObject.Find("Laser").GetComponent<Rigidbody>().velocity);
+		Scene.Frame("space");
+		Assert.Equal("Player (1, 0, 0) | Cube faces 1,3,4,6,5,2 turn (90, 0, 0) | bolts 1", Scene.State());
+	}
+	
+	[Fact]
+	public void EachRollIsUndoneByItsOppositeAndUnknownDirectionsDoNothing () {
+		Scene.Load();
+		string start = Scene.State().Split(" | ")[1];
+		Assert.Equal("Cube faces 1,2,3,4,5,6 turn (0, 0, 0)", start);
+		foreach (string[] keys in new[] { new[] { "left", "right" }, new[] { "right", "left" }, new[] { "up", "down" }, new[] { "down", "up" } }) {
+			Scene.Frame(keys[0]);
+			Assert.NotEqual(start, Scene.State().Split(" | ")[1]);
+			Scene.Frame(keys[1]);
+			Assert.Equal(start, Scene.State().Split(" | ")[1]);
+		}
+		GameObject.Find("Cube").GetComponent<Rotation>().Rotate("spin");
+		Assert.Equal(start, Scene.State().Split(" | ")[1]);
+	}
+}
