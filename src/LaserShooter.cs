@@ -20,7 +20,7 @@ public class LaserShooter : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual void Shoot (object i, object x, object z) {
 		GameObject laser = new GameObject("Laser", new System.Type[] { typeof(CapsuleCollider), typeof(MeshFilter), typeof(MeshRenderer), typeof(Rigidbody), typeof(Light)});
-		string colour = ( i as string );
+		string colour = Convert.ToString(i);
 		laser.GetComponent<CapsuleCollider>().height = 1.5f;
 		laser.GetComponent<CapsuleCollider>().radius = 0.05f;
 		laser.GetComponent<CapsuleCollider>().direction = 1;

@@ -29,4 +29,19 @@ public class JobTests {
 		GameObject.Find("Cube").GetComponent<Rotation>().Rotate("spin");
 		Assert.Equal(start, Scene.State().Split(" | ")[1]);
 	}
+	
+	[Fact]
+	public void BoltCarriesItsPartsAndTheMaterialOfItsColour () {
+		Scene.Load();
+		Scene.Frame("left");
+		GameObject laser = GameObject.Find("Laser");
+		CapsuleCollider collider = laser.GetComponent<CapsuleCollider>();
+		Light light = laser.GetComponent<Light>();
+		Assert.Equal(new Vector3(1, 0, 0), laser.transform.position);
+		Assert.Equal((1.5f, 0.05f, 1), (collider.height, collider.radius, collider.direction));
+		Assert.False(laser.GetComponent<Rigidbody>().useGravity);
+		Assert.Equal((new Vector4(1, 0, 0, 1), 1f, 25f), (light.color, light.intensity, light.range));
+		Assert.Equal("Models/bullet", laser.GetComponent<MeshFilter>().mesh.name);
+		Assert.Equal("Materials/Laser4", laser.GetComponent<MeshRenderer>().material.name);
+	}
 }
