@@ -17,17 +17,18 @@ public class JobTests {
 	
 	[Fact]
 	public void EachRollIsUndoneByItsOppositeAndUnknownDirectionsDoNothing () {
+		string Cube () => Scene.State().Split(" | ")[1];
 		Scene.Load();
-		string start = Scene.State().Split(" | ")[1];
+		string start = Cube();
 		Assert.Equal("Cube faces 1,2,3,4,5,6 turn (0, 0, 0)", start);
 		foreach (string[] keys in new[] { new[] { "left", "right" }, new[] { "right", "left" }, new[] { "up", "down" }, new[] { "down", "up" } }) {
 			Scene.Frame(keys[0]);
-			Assert.NotEqual(start, Scene.State().Split(" | ")[1]);
+			Assert.NotEqual(start, Cube());
 			Scene.Frame(keys[1]);
-			Assert.Equal(start, Scene.State().Split(" | ")[1]);
+			Assert.Equal(start, Cube());
 		}
 		GameObject.Find("Cube").GetComponent<Rotation>().Rotate("spin");
-		Assert.Equal(start, Scene.State().Split(" | ")[1]);
+		Assert.Equal(start, Cube());
 	}
 	
 	[Fact]
