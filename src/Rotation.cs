@@ -71,10 +71,10 @@ public class Rotation : UnityEngine.MonoBehaviour {
 		for (int i = 0; i < 6; i++) {
 			int value = 0;
 			for (int j = 0; j < 6; j++) {
-				int[] array = (int[])rotToPerform[i];
-				int matrixRow = RuntimeServices.UnboxInt32(currentRotation[j]);
-				int vectorItem = array[j];
-				value += matrixRow * vectorItem;
+				int[] matrixRow = (int[])rotToPerform[i];
+				int vectorItem = RuntimeServices.UnboxInt32(currentRotation[j]);
+				int matrixItem = matrixRow[j];
+				value += vectorItem * matrixItem;
 				results[i] = value;
 			}
 		}
