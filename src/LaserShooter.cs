@@ -18,9 +18,8 @@ public class LaserShooter : UnityEngine.MonoBehaviour {
 	/// Creates a new bolt object on every shot, positioned at the object named "Player", moving at
 	/// the given x and z speeds.
 	/// </summary>
-	public virtual void Shoot (object i, object x, object z) {
+	public virtual void Shoot (object colour, object x, object z) {
 		GameObject laser = new GameObject("Laser", new System.Type[] { typeof(CapsuleCollider), typeof(MeshFilter), typeof(MeshRenderer), typeof(Rigidbody), typeof(Light)});
-		string colour = Convert.ToString(i);
 		laser.GetComponent<CapsuleCollider>().height = 1.5f;
 		laser.GetComponent<CapsuleCollider>().radius = 0.05f;
 		laser.GetComponent<CapsuleCollider>().direction = 1;
@@ -32,7 +31,7 @@ public class LaserShooter : UnityEngine.MonoBehaviour {
 		laser.GetComponent<Light>().range = 25;
 		laser.GetComponent<MeshFilter>().mesh = mesh;
 		// The material is loaded by a path built from the first argument.
-		laser.GetComponent<MeshRenderer>().material = (Material)Resources.Load(("Materials/Laser" + colour));
+		laser.GetComponent<MeshRenderer>().material = (Material)Resources.Load("Materials/Laser" + colour);
 		Debug.Log("Mat");
 		laser.GetComponent<Rigidbody>().velocity = new Vector3(RuntimeServices.UnboxSingle(x), 0, RuntimeServices.UnboxSingle(z));
 	}
