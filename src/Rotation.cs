@@ -37,24 +37,24 @@ public class Rotation : UnityEngine.MonoBehaviour {
 	}
 	
 	public virtual void Rotate (object direction) {
-		if ((RuntimeServices.EqualityOperator(direction, "right"))) {
+		if (RuntimeServices.EqualityOperator(direction, "right")) {
 			rotToPerform = rotateRight;
 			VectorMultiplaction();
 			// The tracked face order and the visible 90-degree turn must change together, or they
 			// drift apart.
 			transform.Rotate(90, 0, 0);
 		}
-		else if ((RuntimeServices.EqualityOperator(direction, "left"))) {
+		else if (RuntimeServices.EqualityOperator(direction, "left")) {
 			rotToPerform = rotateLeft;
 			VectorMultiplaction();
 			transform.Rotate(-90, 0, 0);
 		}
-		else if ((RuntimeServices.EqualityOperator(direction, "up"))) {
+		else if (RuntimeServices.EqualityOperator(direction, "up")) {
 			rotToPerform = rotateUp;
 			VectorMultiplaction();
 			transform.Rotate(0, 0, 90);
 		}
-		else if ((RuntimeServices.EqualityOperator(direction, "down"))) {
+		else if (RuntimeServices.EqualityOperator(direction, "down")) {
 			rotToPerform = rotateDown;
 			VectorMultiplaction();
 			transform.Rotate(0, 0, -90);
